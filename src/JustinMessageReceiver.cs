@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class JustinMessageReceiver : MonoBehaviour
+{
+	public GameObject BombImage;
+	public Light Bomblight;
+}
