@@ -33,6 +33,7 @@ public class GameController : MonoBehaviour
 	    Dog = GameObject.FindGameObjectWithTag ("Player");
 		player = Dog.GetComponent<ThirdPersonController> ();
 		SoundMaster = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SoundController>();
+        JustinScriptHandler = FindObjectOfType<JustinMessageReceiver>();
         GameCompleteController.SetActive(false);
         PauseController.SetActive(false);
         Debug.Log("End ");
@@ -78,6 +79,12 @@ public class GameController : MonoBehaviour
     }
     public void GameComplete()
     {
+        GameCompleteController.SetActive(true);
+        // Finishing level n unlocks level n + 1, so LockFrom becomes n + 2.
+        if (PlayerPrefs.GetInt("CompletedLevels") < GameConstants.levelNo + 2)
+        {
+            PlayerPrefs.SetInt("CompletedLevels", GameConstants.levelNo + 2);
+        }
     }
     public void CameraClick()
     {
