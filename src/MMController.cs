@@ -10,8 +10,7 @@ public class MMController : MonoBehaviour {
         // and later clicks an interstitial.
         PlayerPrefs.SetInt("ACU", 0);
         AdInitializer.ShowBannerView();
-        // -1 is SleepTimeout.NeverSleep.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
     public void StartClick()
     {
