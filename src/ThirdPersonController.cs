@@ -23,13 +23,15 @@ public class ThirdPersonController : MonoBehaviour
 	{
 		if (isJumping)
 		{
-			transform.position.y += verticalSpeed * Time.deltaTime;
+			Vector3 position = transform.position;
+			position.y += verticalSpeed * Time.deltaTime;
 			verticalSpeed -= gravity * Time.deltaTime;
-			if (transform.position.y <= groundHeight)
+			if (position.y <= groundHeight)
 			{
-				transform.position.y = groundHeight;
+				position.y = groundHeight;
 				isJumping = false;
 			}
+			transform.position = position;
 		}
 	}
 }

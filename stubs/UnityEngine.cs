@@ -73,7 +73,7 @@ namespace UnityEngine
 
 	public class Transform : Component
 	{
-		public Vector3 position;
+		public Vector3 position { get; set; }
 		public Vector3 forward = new Vector3(0, 0, 1);
 		readonly List<Transform> children = new List<Transform>();
 
